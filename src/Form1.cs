@@ -37,10 +37,16 @@ namespace WindowsFormsApplication1
         private void button_Go_Click(object sender, EventArgs e)
         {
 
+            if (!Directory.Exists(textBox_Folder.Text)) // dossier vide ou inexistant : on prévient au lieu de planter
+            {
+                MessageBox.Show("Attention : le dossier '" + textBox_Folder.Text + "' n'existe pas.");
+                return;
+            }
+
             // Takes a one-time list of the files directly in the folder (no sub-folders), so the
             // RAW sub-folders are never scanned. ARW files moved or deleted later stay in this
-            // array, and the later loops still look them up by name. An empty or invalid path
-            // makes this call throw before any file is touched.
+            // array, and the later loops still look them up by name. An empty or missing folder
+            // is reported above, before any file is touched.
             string[] FichiersASupprimerDansRep = Directory.GetFiles(textBox_Folder.Text); //stock les fichiers  
             // Same value as Length. For an empty folder it is 0, the loop is skipped and only
             // "Terminé !" is shown.

@@ -84,6 +84,9 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(File.Exists(Path.Combine(d, "RAW", "DSC001.ARW")));
             Assert.True(File.Exists(Path.Combine(d, "RAW", "DSC002.arw")));
             Assert.Equal(new[] { "DSC001.JPG", "DSC002.jpg" }, Directory.GetFiles(d).Select(Path.GetFileName).OrderBy(n => n));
+
+            // boîte vide : un message au lieu d'une exception
+            Assert.Equal(new[] { "Attention : le dossier '' n'existe pas." }, Trier("", false, true));
         }
 
         [Fact]
