@@ -50,11 +50,11 @@ namespace WindowsFormsApplication1
             string[] FichiersASupprimerDansRep = Directory.GetFiles(textBox_Folder.Text); //stock les fichiers  
             // Same value as Length. For an empty folder it is 0, the loop is skipped and only
             // "Terminé !" is shown.
-            int MaxLessOne = FichiersASupprimerDansRep.GetUpperBound(0) + 1;// nb de fichiers
+            int NbFichiers = FichiersASupprimerDansRep.GetUpperBound(0) + 1;// nb de fichiers
 
 
 
-            for (int i = 0; i < MaxLessOne; i++)  //recherche tous les fichier un a un en les comparant a la liste
+            for (int i = 0; i < NbFichiers; i++)  //recherche tous les fichier un a un en les comparant a la liste
             {
 
                 // Names are compared exactly, in only two casings. For "DSC001.ARW" the candidates
