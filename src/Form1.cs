@@ -79,9 +79,8 @@ namespace WindowsFormsApplication1
                     bool boolOperationFinie = false;
 
                     // on recherche un fichier jpg correspondant au fichier ARW actuel
-                    int MaxLessOne2 = FichiersASupprimerDansRep.GetUpperBound(0) + 1;// nb de fichiers
                     
-                    for (int j = 0; j < MaxLessOne2; j++)
+                    for (int j = 0; j < NbFichiers; j++)
                     {
 
                         // JPG files are never moved, so scanning the whole snapshot here always
@@ -94,7 +93,7 @@ namespace WindowsFormsApplication1
 
                             // CreateDirectory does nothing if the folder already exists, so
                             // calling it for every pair is harmless.
-                            System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(destpath1);   // Crée le sout-dossier dans le dossier source
+                            System.IO.Directory.CreateDirectory(destpath1);   // Crée le sout-dossier dans le dossier source
                             
 
                             string destpath2 = destpath1 + Path.GetFileName(FichiersASupprimerDansRep[i]); //stock le chemin de destination du fichier ARW actuel
@@ -166,7 +165,7 @@ namespace WindowsFormsApplication1
                             // paired files.
                             string destpath5 = textBox_Folder.Text + @"\RAW en trop pour suppression\";  //recupère le chemin du rep de destination
 
-                            System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(destpath5);   //Crée le sout-dossier dans le dossier source
+                            System.IO.Directory.CreateDirectory(destpath5);   //Crée le sout-dossier dans le dossier source
                             
 
                             string destpath6 = destpath5 + Path.GetFileName(FichiersASupprimerDansRep[i]);   //stock le chemin de destination du fichier actuel
@@ -233,11 +232,10 @@ namespace WindowsFormsApplication1
                         {
                                     
                             bool BoolArwExiste = false;
-                            int MaxLessOne2 = FichiersASupprimerDansRep.GetUpperBound(0) + 1;// nb de fichiers
 
                             // Uses the snapshot, so a JPG whose ARW was already moved into RAW
                             // earlier in this run is still seen as paired and not reported.
-                            for (int j = 0; j < MaxLessOne2; j++)
+                            for (int j = 0; j < NbFichiers; j++)
                             {
                                 if (Path.GetFileName(FichiersASupprimerDansRep[j]) == ARWLower || Path.GetFileName(FichiersASupprimerDansRep[j]) == ARWUpper)
                                 {
